@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class MainScriptLevels : MonoBehaviour {
+	public MainScriptLevels () {}
+	void Start () {
+	}
+	void Update () {
+	}
+}

@@ -1,0 +1,77 @@
+using UnityEngine;
+
+public class Settings : MonoBehaviour
+{
+	public GameObject soundOnImg;
+	public GameObject soundOffImg;
+	public GameObject soundEffectsOnImg;
+	public GameObject soundEffectsOffImg;
+
+    public Settings()
+    {
+
+    }
+	// Use this for initialization
+	void Start ()
+	{
+		// Sound
+		var soundValue = PlayerPrefs.GetInt("soundOn",1);
+		// PlayerPrefs holds the flag as an int; only exactly 1 counts as on, so any other stored
+		// value shows the off image.
+		var soundBool = soundValue == 1? true : false;
+		soundOnImg.SetActive (soundBool);
+		soundOffImg.SetActive (!soundBool);
+
+		// Sound Effects
+		var soundEffectsValue = PlayerPrefs.GetInt("SoundEffectsOn",1);
+		var soundEffectsBool = soundEffectsValue == 1? true : false;
+		soundEffectsOnImg.SetActive (soundEffectsBool);
+		soundEffectsOffImg.SetActive (!soundEffectsBool);
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+
+	/// <summary>
+	/// Expects 1 or 0; any other value hides both images while still being saved.
+	/// </summary>
+	public void SetSound(int soundOn)
+	{
+		// The music service is told to update before the new value is written, so it may still see
+		// the old setting.
+		GameObject.FindGameObjectWithTag("music").GetComponent<BackgroundMusicService>().setSound();
+		PlayerPrefs.SetInt("soundOn", soundOn);
+		soundOnImg.SetActive(soundOn==1? true: false);
+		soundOffImg.SetActive (soundOn==0? true: false);
+	}
+
+	public void SetSoundEffects(int soundEffectsOn)
+	{
+		PlayerPrefs.SetInt("SoundEffectsOn", soundEffectsOn);
+		soundEffectsOnImg.SetActive(soundEffectsOn==1? true: false);
+		soundEffectsOffImg.SetActive (soundEffectsOn==0? true: false);
+	}
+
+    public void GooglePlayConnect()
+    {
+    }
+
+    public void GoToPrivacyURL()		
+	{		
+		Application.OpenURL("https://studio.example/privacy");		
+	}		
+			
+	public void GoToLegalURL()		
+
+	{		
+		Application.OpenURL("https://studio.example/legal");		
+	}		
+			
+	public void GoToContactURL()		
+	{		
+		Application.OpenURL("https://studio.example/contact");		
+	}		
+}

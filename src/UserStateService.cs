@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour yet; it only gives a component to attach.
+/// </summary>
+public class UserStateService : MonoBehaviour {
+
+    public UserStateService()
+    {
+
+    }
+	// Use this for initialization
+	void Start () {	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
