@@ -40,10 +40,8 @@ public class Settings : MonoBehaviour
 	/// </summary>
 	public void SetSound(int soundOn)
 	{
-		// The music service is told to update before the new value is written, so it may still see
-		// the old setting.
-		GameObject.FindGameObjectWithTag("music").GetComponent<BackgroundMusicService>().setSound();
 		PlayerPrefs.SetInt("soundOn", soundOn);
+		GameObject.FindGameObjectWithTag("music").GetComponent<BackgroundMusicService>().setSound();
 		soundOnImg.SetActive(soundOn==1? true: false);
 		soundOffImg.SetActive (soundOn==0? true: false);
 	}

@@ -13,6 +13,7 @@ public class SpinThingyScript : MonoBehaviour
 	private int currentSpaceIndex = 0;
 	private int previousSpaceIndex = 0;
 	private bool wobbleActive = false;
+	private Coroutine wobble;
 
     public SpinThingyScript()
     {
@@ -84,9 +85,10 @@ public class SpinThingyScript : MonoBehaviour
 			
 			if (previousSpaceIndex != currentSpaceIndex) {
 				GameObject.FindGameObjectWithTag("music").GetComponent<BackgroundMusicService>().playSoundWheelTick();
-				wobbleActive = false; // Stop if another wobble currently happening
+				if (wobble != null) StopCoroutine(wobble); // Stop another wobble currently happening
+				wobbleActive = false; // Lets the new wobble start
 				wheelPointer.transform.eulerAngles = new Vector3(0, 0, 0);
-				StartCoroutine( wobbleWheelPointer() );
+				wobble = StartCoroutine( wobbleWheelPointer() );
 				previousSpaceIndex = currentSpaceIndex;
 			}
 			yield return null;
@@ -104,7 +106,7 @@ public class SpinThingyScript : MonoBehaviour
 		if (!wobbleActive) {
 			wobbleActive = true;
 			
-			// Clearing wobbleActive from a new tick ends this upswing early.
+			// A new tick stops this wobble with StopCoroutine and starts another.
 			while (wheelPointer.transform.rotation.eulerAngles.z < 25 && wobbleActive) {
 				wheelPointer.transform.eulerAngles = new Vector3(0, 0, wheelPointer.transform.rotation.eulerAngles.z + (500 * Time.deltaTime));
 				yield return null;
