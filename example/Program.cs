@@ -11,7 +11,6 @@ SceneManager.LoadScene("play", LoadSceneMode.Single);
 var mainCamera = new GameObject("Main Camera");
 var main = mainCamera.AddComponent<mainScript>();
 main.player = new GameObject("Player");
-main.player.transform.position = new Vector3(-0.7f, 1f, 0f);
 
 var character = new GameObject("Character");
 var move = character.AddComponent<StartMoveScript>();
@@ -19,6 +18,8 @@ move.MainCamera = mainCamera;
 move.startMarker = new GameObject("Start Marker").transform;
 move.endMarker = new GameObject("End Marker").transform;
 move.endMarker.position = new Vector3(-0.7f, 1f, 0f);
+// The player prefab stands where the intro ends.
+main.player.transform.position = move.endMarker.position;
 var skins = character.AddComponent<playerSkinScript>();
 skins.mainCam = mainCamera;
 GameObject Skin(string name)
