@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public class MainScriptLevels : MonoBehaviour {
-	public MainScriptLevels () {}
 	void Start () {
 	}
 	void Update () {

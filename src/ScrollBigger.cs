@@ -16,11 +16,6 @@ public class ScrollBigger : MonoBehaviour
     private float minSize = 0.5f;
     private float maxSize = 1.0f;
 
-    public ScrollBigger()
-    {
-
-    }
-
     // Use this for initialization
     void Start()
     {

@@ -7,10 +7,6 @@ public class Settings : MonoBehaviour
 	public GameObject soundEffectsOnImg;
 	public GameObject soundEffectsOffImg;
 
-    public Settings()
-    {
-
-    }
 	// Use this for initialization
 	void Start ()
 	{

@@ -15,11 +15,6 @@ public class SpinThingyScript : MonoBehaviour
 	private bool wobbleActive = false;
 	private Coroutine wobble;
 
-    public SpinThingyScript()
-    {
-
-    }
-
 	public void startRotation()
 	{
 		

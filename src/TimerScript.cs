@@ -10,11 +10,6 @@ public class TimerScript : MonoBehaviour
 	//Injections
 	public GameObject mainCameraObject;
 
-    public TimerScript()
-    {
-
-    }
-
 	// Use this for initialization
 	void Start()
 	{

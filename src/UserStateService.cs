@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public class UserStateService : MonoBehaviour {
 
-    public UserStateService()
-    {
-
-    }
 	// Use this for initialization
 	void Start () {	
 	}

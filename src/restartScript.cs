@@ -3,7 +3,6 @@ using UnityEngine.SceneManagement;
 
 public class restartScript : MonoBehaviour {
 
-	public restartScript () {}
 	void Start () {
 	}
 	void Update () {

@@ -3,10 +3,6 @@ using UnityEngine;
 public class spinObject : MonoBehaviour {
 	public float spinSpeed = 10f;
 
-    public spinObject()
-    {
-
-    }
 	// Use this for initialization
 	void Start () {
 	}

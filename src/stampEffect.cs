@@ -3,10 +3,6 @@ using UnityEngine;
 public class stampEffect : MonoBehaviour {
 	float currentScale;
 	public float startScale = 4f;
-	public stampEffect()
-	{
-		
-	}
 	// Use this for initialization
 	void Start () {
 		int lastScore = PlayerPrefs.GetInt ("lastScore", 0);

@@ -6,10 +6,6 @@ public class textFadeIn : MonoBehaviour {
 
 	// Use this for initialization
 	float countdown;
-	public textFadeIn()
-	{
-
-	}
 	void Start () {
 		
 		StartCoroutine (FadeTextToFullAlpha (0.2f, GetComponent<Text>()));

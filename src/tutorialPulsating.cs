@@ -3,10 +3,6 @@ using UnityEngine;
 public class tutorialPulsating : MonoBehaviour {
 	public bool pulse;
 	private float growFactor = 2;
-	public tutorialPulsating()
-	{
-
-	}
 	void Start() 
 	{
 		pulse = false;
