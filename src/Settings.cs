@@ -11,16 +11,14 @@ public class Settings : MonoBehaviour
 	void Start ()
 	{
 		// Sound
-		var soundValue = PlayerPrefs.GetInt("soundOn",1);
 		// PlayerPrefs holds the flag as an int; only exactly 1 counts as on, so any other stored
 		// value shows the off image.
-		var soundBool = soundValue == 1? true : false;
+		var soundBool = PlayerPrefs.GetInt("soundOn",1) == 1;
 		soundOnImg.SetActive (soundBool);
 		soundOffImg.SetActive (!soundBool);
 
 		// Sound Effects
-		var soundEffectsValue = PlayerPrefs.GetInt("SoundEffectsOn",1);
-		var soundEffectsBool = soundEffectsValue == 1? true : false;
+		var soundEffectsBool = PlayerPrefs.GetInt("SoundEffectsOn",1) == 1;
 		soundEffectsOnImg.SetActive (soundEffectsBool);
 		soundEffectsOffImg.SetActive (!soundEffectsBool);
 	}
@@ -38,15 +36,15 @@ public class Settings : MonoBehaviour
 	{
 		PlayerPrefs.SetInt("soundOn", soundOn);
 		GameObject.FindGameObjectWithTag("music").GetComponent<BackgroundMusicService>().setSound();
-		soundOnImg.SetActive(soundOn==1? true: false);
-		soundOffImg.SetActive (soundOn==0? true: false);
+		soundOnImg.SetActive(soundOn==1);
+		soundOffImg.SetActive (soundOn==0);
 	}
 
 	public void SetSoundEffects(int soundEffectsOn)
 	{
 		PlayerPrefs.SetInt("SoundEffectsOn", soundEffectsOn);
-		soundEffectsOnImg.SetActive(soundEffectsOn==1? true: false);
-		soundEffectsOffImg.SetActive (soundEffectsOn==0? true: false);
+		soundEffectsOnImg.SetActive(soundEffectsOn==1);
+		soundEffectsOffImg.SetActive (soundEffectsOn==0);
 	}
 
     public void GooglePlayConnect()
