@@ -14,7 +14,7 @@ public class StartMoveScript : MonoBehaviour
 	private float screenRatio;
 	// Use this for initialization
 	void Awake () {
-		screenRatio = (float) Screen.width /  (float) Screen.height;
+		screenRatio = (float) Screen.width / Screen.height;
 		Vector3 newPos;
 		// Aspect ratio picks one of three start positions, narrow portrait screens first.
 		if(screenRatio < 0.5) {
@@ -53,8 +53,8 @@ public void moveChar() {
 			// Multiplied by 20, so the move finishes in one twentieth of journeyLength divided by
 			// moveSpeed; Lerp clamps at the end.
 			transform.position = Vector3.Lerp(startMarker.position, endMarker.position, fracJourney*20);
-			float distCovered = (Time.time - startTime);
-			transform.rotation = Quaternion.Lerp(startMarker.rotation, endMarker.rotation,distCovered * 1.8f);
+			float elapsed = Time.time - startTime;
+			transform.rotation = Quaternion.Lerp(startMarker.rotation, endMarker.rotation,elapsed * 1.8f);
 		}
 
 		// Vector3 equality is approximate in Unity, so this fires when the clamped Lerp lands on
