@@ -21,18 +21,18 @@ public class textFadeIn : MonoBehaviour {
 		StartCoroutine (FadeTextToZeroAlpha (0.8f, GetComponent<Text>()));
 		}
 	}
-	public IEnumerator FadeTextToFullAlpha(float t, Text i){
-		i.color = new Color(i.color.r, i.color.g, i.color.b, 0);
+	public IEnumerator FadeTextToFullAlpha(float t, Text text){
+		text.color = new Color(text.color.r, text.color.g, text.color.b, 0);
 		// Alpha can overshoot 1 by one frame's step; Color keeps the value as given.
-		while (i.color.a < 1.0f) {
-			i.color = new Color(i.color.r, i.color.g, i.color.b, i.color.a + (Time.deltaTime / t));
+		while (text.color.a < 1.0f) {
+			text.color = new Color(text.color.r, text.color.g, text.color.b, text.color.a + (Time.deltaTime / t));
 			yield return null;
 		}
 	}
-	public IEnumerator FadeTextToZeroAlpha(float t, Text i){
-		i.color = new Color(i.color.r, i.color.g, i.color.b, 1);
-		while (i.color.a > 0.0f) {
-			i.color = new Color(i.color.r, i.color.g, i.color.b, i.color.a - (Time.deltaTime / t));
+	public IEnumerator FadeTextToZeroAlpha(float t, Text text){
+		text.color = new Color(text.color.r, text.color.g, text.color.b, 1);
+		while (text.color.a > 0.0f) {
+			text.color = new Color(text.color.r, text.color.g, text.color.b, text.color.a - (Time.deltaTime / t));
 			yield return null;
 		}
 	}
